@@ -1,0 +1,44 @@
+namespace PrideRel.Core.Constants
+{
+	public static class PrideRelCoreConstants
+	{
+		#region Constants
+		
+		public static readonly int DefaultTurnTimeSeconds = 300;
+		public static readonly int DefaultStartOnTurn = 0;
+		public const int DefaultLastTurn = 100;
+		public const int DefaultLifetimeInTurns = 10;
+		
+		public const string NONEXISTENT_OWNER_NAME = "NO-ONE";
+		public const string SYSTEM_USER_NAME = "System";
+
+        public const string ACCEPT_OR_REJECT_LINK = "[accept_reject_link]";
+
+	    public const string FACEBOOK_REAUTH_LINK = "[FACEBOOK_REAUTH_LINK]";
+
+        /// <summary>
+        /// Multiplier applied when a combat strategy is guessed.
+        /// </summary>
+        public const double GUESSED_STRATEGY_MULTIPLIER = 2.0;
+
+        #region Effect class tokens
+
+        /// <summary>
+        /// Placeholder tokens marking special effect classes in text.
+        /// </summary>
+        public const string FACE_CHANGE_EFFECT_TOKEN = "[FACE_CHANGE_EFFECT]";
+        public const string ACTIONS_REFRESH_TOKEN = "[ACTIONS_REFRESH_EFFECT]";
+        public const string GAME_END_TOKEN = "[GAME_END_EFFECT]";
+        public const string ENCOUNTER_TOKEN = "[ENCOUNTER_EFFECT]";
+        public const string CLEAR_HAND_TOKEN = "[CLEAR_HAND_EFFECT]";
+        public const string FILL_HAND_TOKEN = "[FILL_HAND_EFFECT]";
+        public const string EXPANDED_INVENTORY_TOKEN = "[EXPANDED_INVENTORY_EFFECT]";
+        public const string RENAME_RENAMABLE_QUALITY_POSSESSION = "[RENAME_RENAMABLE_QUALITY_POSSESSION_EFFECT]";
+
+        #endregion
+
+	    public const int CUSTOMISATION_CREDITS_AVATAR_CHANGE_COST = 2;
+
+		#endregion
+	}
+}

@@ -1,0 +1,23 @@
+using PrideRel.Core.Enums;
+
+namespace PrideRel.Core.ExtensionMethods.EnumExtensionMethods
+{
+    public static class GenreExtensionMethods
+    {
+        /// <summary>
+        /// Three values get readable spelled-out names; any other value uses its enum name
+        /// unchanged.
+        /// </summary>
+        public static string DisplayText(this Genre genre)
+        {
+            switch (genre)
+            {
+                case Genre.NotYetSpecified: return "Not Yet Specified";
+                case Genre.SF: return "Science Fiction";
+                case Genre.PostApocalyptic: return "Post-Apocalyptic";
+                case Genre.YouCantLabelMe: return "You Can't Label Me";
+                default: return genre.ToString();
+            }
+        }
+    }
+}
