@@ -4,9 +4,14 @@ using PrideRel.Core.QAssoc.Interfaces;
 namespace PrideRel.Core.QAssoc
 {
     /// <summary>
-    /// An effect that also carries a relationship.
+    /// An effect that also carries a relationship, and can mirror its change onto the other side.
     /// </summary>
-    public class ActQEffect : BaseQEffect, IQEffectWithRelationship
+    public class ActQEffect : BaseQEffect, IQEffectWithRelationship, IQEffectWithMirroring
     {
+        #region Properties
+
+        public virtual bool Mirroring { get; set; }
+
+        #endregion
     }
 }

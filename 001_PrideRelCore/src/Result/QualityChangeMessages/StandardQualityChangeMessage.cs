@@ -49,7 +49,7 @@ namespace PrideRel.Core.Result.QualityChangeMessages
                 //always append
                 string msg;
                 // Signed form for the combat log, e.g. -3 becomes "-3".
-                msg = change > 0 ? "+" + change : "-" + (-change);
+                msg = change >= 0 ? "+" + change : "-" + (-change);
                 CombatMessage = string.Format("{0} {1} (now {2})", q.Name, msg, q.QualityLevelDescription(endLevel));
 
                 // User-level qualities get an extra notice appended to the main message only.

@@ -1,0 +1,8 @@
+namespace PrideRel.Core
+{
+    public enum AppliesTo
+    {
+        Character,
+        User
+    }
+}

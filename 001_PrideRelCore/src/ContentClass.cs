@@ -1,0 +1,9 @@
+namespace PrideRel.Core
+{
+    public enum ContentClass
+    {
+        Storylet,
+        Quality,
+        Event
+    }
+}

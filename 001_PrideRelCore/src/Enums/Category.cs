@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums
+{
+    public enum Category
+    {
+        Unspecified,
+        Accomplishment,
+        Progress
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrideRel.Core.Enums
+{
+    public enum CombatResult
+    {
+        AttackerWon,
+        DefenderWon
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums
+{
+    public enum CombatStrategy
+    {
+        Stealth,
+        Force,
+        Cunning
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Enums
+{
+    public enum QualityAllowedOn
+    {
+        Unspecified,
+        Character,
+        User
+    }
+}

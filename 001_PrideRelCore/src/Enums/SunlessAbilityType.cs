@@ -1,0 +1,10 @@
+namespace PrideRel.Core.Enums
+{
+    public enum SunlessAbilityType
+    {
+        Attack,
+        Heal,
+        Evade,
+        Illuminate
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core.Interfaces
+{
+    public interface IWorldContained
+    {
+        World World { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace PrideRel.Core
+{
+    public enum PrivilegeLevel
+    {
+        None,
+        Player,
+        Editor,
+        Owner
+    }
+}

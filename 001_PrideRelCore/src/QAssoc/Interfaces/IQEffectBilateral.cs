@@ -1,0 +1,9 @@
+namespace PrideRel.Core.QAssoc.Interfaces
+{
+    /// <summary>
+    /// An effect enacted between two characters.
+    /// </summary>
+    public interface IQEffectBilateral : IQEffect
+    {
+    }
+}
