@@ -176,6 +176,11 @@ namespace Game.Tests
             character.RecentlyHadSecondChance = true;
             new DifficultyRewardStrategy().ApplyAppropriateReward(character, possession, 1, true, info);
             Assert.Equal(5, character.GetEffectiveQualityLevel(watchful));
+
+            var novice = new Character();
+            novice.ModifyQualityPossessed(watchful, 0);
+            new DifficultyRewardStrategy().ApplyAppropriateReward(novice, novice.QualitiesPossessedList.Single(), 9, true, info);
+            Assert.Equal(6, novice.GetEffectiveQualityLevel(watchful));
         }
 
         [Fact]
