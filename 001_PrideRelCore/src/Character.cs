@@ -63,13 +63,7 @@ namespace PrideRel.Core
         /// </summary>
         public virtual CoreMessage ModifyQualityPossessed(Quality q, int change, Character relatedCharacter = null)
         {
-            var possession = GetQualityPossessed(q, relatedCharacter);
-            if (possession == null)
-            {
-                possession = new CharacterQPossession {AssociatedQuality = q, RelatedCharacter = relatedCharacter};
-                QualitiesPossessedList.Add(possession);
-            }
-
+            var possession = GetOrAddQualityPossessed(q, relatedCharacter);
             var levelBefore = possession.Level;
             possession.Level = Math.Max(0, levelBefore + change);
             return new StandardQualityChangeMessage(q, levelBefore, change);
@@ -81,7 +75,7 @@ namespace PrideRel.Core
                 return ModifyQualityPossessed(effect.AssociatedQuality, effect.Level);
 
             var newLevel = Math.Max(0, effect.SetToExactly.Value);
-            ModifyQualityPossessed(effect.AssociatedQuality, newLevel - GetEffectiveQualityLevel(effect.AssociatedQuality));
+            GetOrAddQualityPossessed(effect.AssociatedQuality, null).Level = newLevel;
             return new QualityExplicitlySetMessage(effect.AssociatedQuality, newLevel);
         }
 
@@ -89,6 +83,17 @@ namespace PrideRel.Core
         {
             return QualitiesPossessedList.FirstOrDefault(x =>
                 x.AssociatedQuality == q && x.RelatedCharacter == relatedCharacter);
+        }
+
+        private CharacterQPossession GetOrAddQualityPossessed(Quality q, Character relatedCharacter)
+        {
+            var possession = GetQualityPossessed(q, relatedCharacter);
+            if (possession == null)
+            {
+                possession = new CharacterQPossession {AssociatedQuality = q, RelatedCharacter = relatedCharacter};
+                QualitiesPossessedList.Add(possession);
+            }
+            return possession;
         }
 
         private static int LevelOf(CharacterQPossession possession)
