@@ -48,7 +48,7 @@ namespace PrideRel.Core.Result.QualityChangeMessages
 
                 //always append
                 string msg;
-                // Signed form for the combat log, e.g. -3 becomes "-3".
+                // Signed form for the combat log, e.g. -3 becomes "-3" and a zero change "+0".
                 msg = change >= 0 ? "+" + change : "-" + (-change);
                 CombatMessage = string.Format("{0} {1} (now {2})", q.Name, msg, q.QualityLevelDescription(endLevel));
 
