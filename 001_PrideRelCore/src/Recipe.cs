@@ -111,13 +111,13 @@ namespace PrideRel.Core
         }
 
         /// <summary>
-        /// i is the amount added; nothing stops it from being zero or negative.
+        /// level is the amount added; nothing stops it from being zero or negative.
         /// </summary>
-        public virtual void AddProduct(Quality product, int i)
+        public virtual void AddProduct(Quality product, int level)
         {
             if (product.AllowedOn == QualityAllowedOn.Unspecified) throw new ArgumentException(String.Format("product ID {0} is allowed on 'Unspecified' and cannot be assigned to a recipe as a product", product.Id));
             if (product.Nature == Nature.Unspecified) throw new ArgumentException(String.Format("product ID {0} is 'Unspecified' in Nature and cannot be assigned to a recipe as a product", product.Id));
-            Produces.SpecifyQualityEffect(product, i);
+            Produces.SpecifyQualityEffect(product, level);
         }
     }
 }

@@ -35,12 +35,12 @@ namespace PrideRel.Core.QAssocExtensions
                 OnlyIfNoMoreThan = mirroredQEffect.OnlyIfNoMoreThan
             };
 
-            var utterness = new CoreResultInfo();
+            var secondaryRangeResult = new CoreResultInfo();
             if (mirroredQEffect.Mirroring)
             {
                 // The secondary must meet the effect's ranges; otherwise nothing is applied to
                 // either side and result is left unchanged.
-                if (!mirroredQEffect.PossessorSatisfiesQualityRanges(secondary, ref utterness))
+                if (!mirroredQEffect.PossessorSatisfiesQualityRanges(secondary, ref secondaryRangeResult))
                     return;
             }
             result.Success = true;

@@ -7,12 +7,12 @@ namespace PrideRel.Core.Result
     {
         #region Properties
 
-        private AttackAttempt act;
+        private AttackAttempt _attackAttempt;
 
         public AttackAttempt AttackAttempt
         {
-            get { return act; }
-            set { act = value; }
+            get { return _attackAttempt; }
+            set { _attackAttempt = value; }
         }
 
         #endregion
