@@ -59,10 +59,7 @@ namespace PrideRel.Core
                 if (!Uses.HasValue)
                     return null;
 
-                var uses = this.Uses;
-                var timesUsed = AccessCodeUses.Count;
-
-                return uses - timesUsed;
+                return Uses - AccessCodeUses.Count;
             }
         }
 

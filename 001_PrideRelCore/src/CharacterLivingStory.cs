@@ -78,8 +78,7 @@ namespace PrideRel.Core
             if (LivingStory.OpenFor(Character))
             {
                 result = Result<CharacterLivingStory>.Success();
-                var qualityEffectResult = LivingStory.BestowQualityEffects(Character);
-                result.Message = qualityEffectResult.GetMessagesAsString();
+                result.Message = LivingStory.BestowQualityEffects(Character).GetMessagesAsString();
                 logMessage = "Eligible";
                 if (LivingStory.LinkedLivingStory != null)
                 {

@@ -41,7 +41,7 @@ namespace PrideRel.Core
             // The bonus is capped at the hunter's effective quality level, so a long hunt never
             // exceeds it.
             if (modifier > qualityLevel)
-                return (int) qualityLevel;
+                return qualityLevel;
 
             return modifier;
 

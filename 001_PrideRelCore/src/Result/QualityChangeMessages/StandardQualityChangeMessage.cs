@@ -47,10 +47,9 @@ namespace PrideRel.Core.Result.QualityChangeMessages
                 }
 
                 //always append
-                string msg;
                 // Signed form for the combat log, e.g. -3 becomes "-3" and a zero change "+0".
-                msg = change >= 0 ? "+" + change : "-" + (-change);
-                CombatMessage = string.Format("{0} {1} (now {2})", q.Name, msg, q.QualityLevelDescription(endLevel));
+                string signedChange = change >= 0 ? "+" + change : "-" + (-change);
+                CombatMessage = string.Format("{0} {1} (now {2})", q.Name, signedChange, q.QualityLevelDescription(endLevel));
 
                 // User-level qualities get an extra notice appended to the main message only.
                 if (q.AllowedOn == PrideRel.Core.Enums.QualityAllowedOn.User)
